@@ -490,7 +490,7 @@ public class GUIManager : MonoBehaviour {
 		musicOff.SetActive (false);
 	}
 
-	private void OnApplicatonQuit()
+	private void OnApplicationQuit()
 	{
 		PlayerPrefs.SetInt("SavedState",0);
 		PlayerPrefs.Save();
