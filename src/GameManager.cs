@@ -385,19 +385,16 @@ public class GameManager : MonoBehaviour
 		// Searches the scene by name on every frame. ActivatePlayer depends on this having found
 		// the spawned camera before its 2-second Invoke fires, or that call throws.
 		enablePlayer = GameObject.Find ("FPS Main 1 Camera(Clone)");
-        // GetKey is true for every frame the key is held. From pause, holding Escape resumes and
-        // then reloads scene 0 on the next frame.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down, so one press does one thing.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             if (CurrentState == MainState.game)
             {
-                // LoadLevel does not reset Time.timeScale. Scenes loaded from a paused state start
-                // frozen unless something else sets it back.
                 Application.LoadLevel(0);
             }
             else if (CurrentState == MainState.pause)
             {
-                // Returning from pause this way leaves Time.timeScale at 0, unlike ResumeClicked.
+                // The game branch below starts time again, as ResumeClicked does.
                 CurrentState = MainState.game;
             }
         }
@@ -414,6 +411,7 @@ public class GameManager : MonoBehaviour
                     GameCompleteScreen.SetActive(false);
                     GameFailScreen.SetActive(false);
             		playScreen.SetActive(true);
+                    Time.timeScale = 1;
                 }
                 break;
 
@@ -895,39 +893,39 @@ public class GameManager : MonoBehaviour
             {
 
                 case 0:
-                    if (killenemies == 30)
+                    if (killenemies == 25)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 1:
-                    if (killenemies == 35)
+                    if (killenemies == 30)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 2:
-                    if (killenemies == 40)
+                    if (killenemies == 35)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 3:
-                    if (killenemies == 45)
+                    if (killenemies == 40)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 4:
-                    if (killenemies == 50)
+                    if (killenemies == 45)
                     {
 					Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 55)
+                    if (killenemies == 50)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -1047,18 +1045,13 @@ public class GameManager : MonoBehaviour
             PlayerPrefs.SetInt("wav", 0);
             PlayerPrefs.Save();
 
-            // The key here is "Current_mission" with a capital C. PlayerPrefs keys are
-            // case-sensitive, so OnEnable and Update, which read "current_mission", never see this
-            // value.
-            PlayerPrefs.SetInt("Current_mission", me + 1);
+            PlayerPrefs.SetInt("current_mission", me + 1);
             PlayerPrefs.Save();
             
             PlayerPrefs.SetInt ("Newmission", 1);
             PlayerPrefs.Save ();
 
-            // Reads lowercase "current_mission", which this branch never writes (it writes
-            // "Current_mission" above), so the comparison uses the mission still in play, not me +
-            // 1.
+            // Compares the next mission, just saved above, with the last mission done.
             if (PlayerPrefs.GetInt("current_mission") >= PlayerPrefs.GetInt("mission_no"))
             {
                 // Stores me, the mission just finished, not me + 1. Example: finishing wave 5 of
