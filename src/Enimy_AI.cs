@@ -19,7 +19,8 @@ public class Enimy_AI : MonoBehaviour {
 	}
 	public void BulletShoot()
 	{
-
+		// Fires from where the enemy stands, as EnimySpwaner places its enemies.
+		GameObject obj = Instantiate (Bullt, transform.position,Quaternion.identity) as GameObject;
 	}
 	public void IdleState()
 	{

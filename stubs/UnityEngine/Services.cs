@@ -100,12 +100,15 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>An animator: a parameter that changes, and so moves what the screen shows, prints a line.</summary>
 	public class Animator : Behaviour
 	{
 		readonly Dictionary<string, int> integers = new Dictionary<string, int>();
 
 		public void SetInteger(string name, int value)
 		{
+			if (GetInteger(name) != value)
+				Console.WriteLine("Animator " + gameObject.name + ": " + name + " " + value);
 			integers[name] = value;
 		}
 
