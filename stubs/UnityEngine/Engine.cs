@@ -61,6 +61,7 @@ namespace UnityEngine
 						if (script.enabled)
 							Send(script, "OnEnable");
 					}
+			// Start before a script's first Update, then Update, for enabled scripts of active objects.
 			foreach (string message in new[] { "Start", "Update" })
 				foreach (GameObject obj in scene.ToArray())
 					foreach (MonoBehaviour script in obj.Scripts())
