@@ -2,6 +2,7 @@
 // which no script calls. It holds the scene, builds a level, runs frames and presses keys.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -52,27 +53,24 @@ namespace UnityEngine
 		{
 			Time.deltaTime = seconds * Time.timeScale;
 			clock += Time.deltaTime;
-			foreach (GameObject obj in scene.ToArray())
-				foreach (MonoBehaviour script in obj.Scripts())
-					if (obj.activeSelf && !script.awoken)
-					{
-						script.awoken = true;
-						Send(script, "Awake");
-						if (script.enabled)
-							Send(script, "OnEnable");
-					}
+			foreach (MonoBehaviour script in Scripts())
+				if (script.gameObject.activeSelf && !script.awoken)
+				{
+					script.awoken = true;
+					Send(script, "Awake");
+					if (script.enabled)
+						Send(script, "OnEnable");
+				}
 			// Start before a script's first Update, then Update, for enabled scripts of active objects.
 			foreach (string message in new[] { "Start", "Update" })
-				foreach (GameObject obj in scene.ToArray())
-					foreach (MonoBehaviour script in obj.Scripts())
-						if (obj.activeSelf && script.enabled && script.awoken && script.started == (message == "Update"))
-						{
-							script.started = true;
-							Send(script, message);
-						}
-			foreach (GameObject obj in scene.ToArray())
-				foreach (MonoBehaviour script in obj.Scripts())
-					script.RunInvokes();
+				foreach (MonoBehaviour script in Scripts())
+					if (script.gameObject.activeSelf && script.enabled && script.awoken && script.started == (message == "Update"))
+					{
+						script.started = true;
+						Send(script, message);
+					}
+			foreach (MonoBehaviour script in Scripts())
+				script.RunInvokes();
 			heldBefore.Clear();
 			heldBefore.UnionWith(held);
 			if (pendingLevel >= 0)
@@ -83,6 +81,12 @@ namespace UnityEngine
 				build(Application.loadedLevel);
 				Console.WriteLine("Level " + Application.loadedLevel + " loaded");
 			}
+		}
+
+		/// <summary>The scripts of the scene as it is now.</summary>
+		internal static MonoBehaviour[] Scripts()
+		{
+			return scene.SelectMany(obj => obj.components.OfType<MonoBehaviour>()).ToArray();
 		}
 
 		/// <summary>Calls a script's message, private or public, if it has one; an exception is logged, as Unity does.</summary>

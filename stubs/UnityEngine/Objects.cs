@@ -79,11 +79,6 @@ namespace UnityEngine
 		{
 			return Engine.scene.FirstOrDefault(obj => obj.active && obj.name == name);
 		}
-
-		internal IEnumerable<MonoBehaviour> Scripts()
-		{
-			return components.OfType<MonoBehaviour>().ToArray();
-		}
 	}
 
 	public class Component : Object

@@ -2,7 +2,6 @@
 // phone prints one line on standard output.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -61,7 +60,7 @@ namespace UnityEngine
 
 		public static void Quit()
 		{
-			foreach (MonoBehaviour script in Engine.scene.SelectMany(obj => obj.Scripts()))
+			foreach (MonoBehaviour script in Engine.Scripts())
 				Engine.Send(script, "OnApplicationQuit");
 			Engine.quit = true;
 			Console.WriteLine("Application.Quit");
