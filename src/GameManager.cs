@@ -486,54 +486,54 @@ public class GameManager : MonoBehaviour
 
         // This table repeats the levelkill values from OnEnable. If a target is changed in one
         // place, the other must match, or the counter and the completion check will disagree.
+        // One completion call is queued at a time, so its ad and vibration come once.
+        if (IsInvoking ("DelayAfterCompleteWindow"))
+            return;
         if (PlayerPrefs.GetInt("current_mission") == 0)
         {
             switch (PlayerPrefs.GetInt("Current_wav"))
             {
                 case 0:
-                    // The check uses ==, not >=. If killenemies steps past the target between
-                    // frames, completion never fires.
-                    if (killenemies == 10)
+                    // The check uses >=, so completion fires even if killenemies steps past the
+                    // target between frames.
+                    if (killenemies >= 10)
                     {
                      
-						// Every frame spent at the target schedules another call, so
-						// DelayAfterCompleteWindow can run many times. Each extra run shows
-						// another ad and vibrates again. Once the complete state sets
-						// Time.timeScale to 0, the pending Invokes stall, because they run on
-						// scaled time.
+						// Once the complete state sets Time.timeScale to 0, the call queued
+						// next stalls, because Invokes run on scaled time.
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
 
                 case 1:
-                    if (killenemies == 15)
+                    if (killenemies >= 15)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 2:
-                    if (killenemies == 20)
+                    if (killenemies >= 20)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 3:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 
                     }
                     break;
                 case 4:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -546,7 +546,7 @@ public class GameManager : MonoBehaviour
             switch (PlayerPrefs.GetInt("Current_wav"))
             {
                 case 0:
-                    if (killenemies == 15)
+                    if (killenemies >= 15)
                     {
                        
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -555,7 +555,7 @@ public class GameManager : MonoBehaviour
                     break;
 
                 case 1:
-                    if (killenemies == 20)
+                    if (killenemies >= 20)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -563,28 +563,28 @@ public class GameManager : MonoBehaviour
                     }
                     break;
                 case 2:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 3:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 4:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 					
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 					
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -597,7 +597,7 @@ public class GameManager : MonoBehaviour
             switch (PlayerPrefs.GetInt("Current_wav"))
             {
                 case 0:
-                    if (killenemies == 20)
+                    if (killenemies >= 20)
                     {
                       
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -605,7 +605,7 @@ public class GameManager : MonoBehaviour
                     break;
 
                 case 1:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
 					
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -613,28 +613,28 @@ public class GameManager : MonoBehaviour
                     }
                     break;
                 case 2:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 3:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 					
                     }
                     break;
                 case 4:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 					
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 45)
+                    if (killenemies >= 45)
                     {
 					
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -647,7 +647,7 @@ public class GameManager : MonoBehaviour
             switch (PlayerPrefs.GetInt("Current_wav"))
             {
                 case 0:
-                    if (killenemies == 20)
+                    if (killenemies >= 20)
                     {
                       
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -655,7 +655,7 @@ public class GameManager : MonoBehaviour
                     break;
                 
                 case 1:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
 					
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -663,27 +663,27 @@ public class GameManager : MonoBehaviour
                     }
                     break;
                 case 2:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 3:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 4:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 					Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 45)
+                    if (killenemies >= 45)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -696,7 +696,7 @@ public class GameManager : MonoBehaviour
             switch (PlayerPrefs.GetInt("Current_wav"))
             {
                 case 0:
-                    if (killenemies == 20)
+                    if (killenemies >= 20)
                     {
                       
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -705,21 +705,21 @@ public class GameManager : MonoBehaviour
                     break;
              
                 case 1:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 2:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 3:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -727,14 +727,14 @@ public class GameManager : MonoBehaviour
                     }
                     break;
                 case 4:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 45)
+                    if (killenemies >= 45)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 						
@@ -747,21 +747,21 @@ public class GameManager : MonoBehaviour
             switch (PlayerPrefs.GetInt("Current_wav"))
             {
                 case 0:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 1:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 					
                     }
                     break;
                 case 2:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -769,21 +769,21 @@ public class GameManager : MonoBehaviour
                     }
                     break;
                 case 3:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 4:
-                    if (killenemies == 45)
+                    if (killenemies >= 45)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 50)
+                    if (killenemies >= 50)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
@@ -797,21 +797,21 @@ public class GameManager : MonoBehaviour
 
 
                 case 0:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
                         Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 1:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 					Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 2:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -819,20 +819,20 @@ public class GameManager : MonoBehaviour
                     }
                     break;
                 case 3:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 4:
-                    if (killenemies == 45)
+                    if (killenemies >= 45)
                     {
 					Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 50)
+                    if (killenemies >= 50)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -846,41 +846,41 @@ public class GameManager : MonoBehaviour
             {
               
                 case 0:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 1:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 2:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 					Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 3:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 4:
-                    if (killenemies == 45)
+                    if (killenemies >= 45)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 50)
+                    if (killenemies >= 50)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
@@ -893,39 +893,39 @@ public class GameManager : MonoBehaviour
             {
 
                 case 0:
-                    if (killenemies == 25)
+                    if (killenemies >= 25)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 1:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 2:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 3:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 4:
-                    if (killenemies == 45)
+                    if (killenemies >= 45)
                     {
 					Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 50)
+                    if (killenemies >= 50)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
@@ -940,40 +940,40 @@ public class GameManager : MonoBehaviour
 
 
                 case 0:
-                    if (killenemies == 30)
+                    if (killenemies >= 30)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
 						
                     }
                     break;
                 case 1:
-                    if (killenemies == 35)
+                    if (killenemies >= 35)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 2:
-                    if (killenemies == 40)
+                    if (killenemies >= 40)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 3:
-                    if (killenemies == 45)
+                    if (killenemies >= 45)
                     {
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 4:
-                    if (killenemies == 50)
+                    if (killenemies >= 50)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);
                     }
                     break;
                 case 5:
-                    if (killenemies == 55)
+                    if (killenemies >= 55)
                     {
 						
 						Invoke ("DelayAfterCompleteWindow",2f);

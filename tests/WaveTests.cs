@@ -54,6 +54,11 @@ public class WaveTests : Play
 		Assert.Contains("Handheld.Vibrate", shown);
 		Assert.Equal("shown: GameCompleteScreen", Line("shown"));
 		Assert.Equal(0, Time.timeScale);
+
+		// Two kills in one frame step past the target.
+		Wave(0, 0);
+		Type("wait 2", "OnCountinouClicked", "set GameManager.killenemies 9", "set GameManager.killenemies 11", "wait 2");
+		Assert.Equal("shown: GameCompleteScreen", Line("shown"));
 	}
 
 	[Fact]

@@ -147,6 +147,12 @@ namespace UnityEngine
 			invokes.Add((methodName, Engine.clock + time, repeatRate));
 		}
 
+		/// <summary>Whether a call of the method is waiting.</summary>
+		public bool IsInvoking(string methodName)
+		{
+			return invokes.Exists(call => call.method == methodName);
+		}
+
 		internal void RunInvokes()
 		{
 			foreach (var call in invokes.ToArray())
