@@ -18,12 +18,12 @@ public class EnimySpwaner : MonoBehaviour {
 	public void Spwan_Bad()
 	{
 		// Spawns at this object's position with no rotation.
-		GameObject obj = Instantiate (Enimy_bad, transform.position,Quaternion.identity) as GameObject;
+		Instantiate (Enimy_bad, transform.position,Quaternion.identity);
 		
 	}
 	public void Spwan_Good()
 	{
-		GameObject obj = Instantiate (Enimy_good, transform.position,Quaternion.identity) as GameObject;
+		Instantiate (Enimy_good, transform.position,Quaternion.identity);
 		
 	}
 }

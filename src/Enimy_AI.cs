@@ -20,7 +20,7 @@ public class Enimy_AI : MonoBehaviour {
 	public void BulletShoot()
 	{
 		// Fires from where the enemy stands, as EnimySpwaner places its enemies.
-		GameObject obj = Instantiate (Bullt, transform.position,Quaternion.identity) as GameObject;
+		Instantiate (Bullt, transform.position,Quaternion.identity);
 	}
 	public void IdleState()
 	{
