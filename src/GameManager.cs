@@ -484,11 +484,11 @@ public class GameManager : MonoBehaviour
         // kills shows " 240".
         Score_text.text = " " + killenemies * 20;
 
-        // This table repeats the levelkill values from OnEnable. If a target is changed in one
-        // place, the other must match, or the counter and the completion check will disagree.
         // One completion call is queued at a time, so its ad and vibration come once.
         if (IsInvoking ("DelayAfterCompleteWindow"))
             return;
+        // This table repeats the levelkill values from OnEnable. If a target is changed in one
+        // place, the other must match, or the counter and the completion check will disagree.
         if (PlayerPrefs.GetInt("current_mission") == 0)
         {
             switch (PlayerPrefs.GetInt("Current_wav"))
